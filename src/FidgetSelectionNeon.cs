@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class FidgetSelectionNeon : MonoBehaviour {
+
+	public static int ChangeValue;
+}
