@@ -38,9 +38,9 @@ public class Retry : MonoBehaviour
         }
 
         spins.text = SwipeScriptNeon.count.ToString();
-        coins.text = (SwipeScriptNeon.count) + "      " + (PlayerPrefs.GetInt("Xp").ToString());
-        bestSpins.text = (PlayerPrefs.GetInt("BestSpins")).ToString();
-        xp.text = (SwipeScriptNeon.count) + " X ".ToString();
+        coins.text = SwipeScriptNeon.count + "      " + PlayerPrefs.GetInt("Xp");
+        bestSpins.text = PlayerPrefs.GetInt("BestSpins").ToString();
+        xp.text = SwipeScriptNeon.count + " X ";
     }
 
     void ShowAd()
